@@ -127,7 +127,7 @@ namespace Caratula
 
                         if (!Convert.IsDBNull(dr["FACTURAS"]))
                         {
-                            aa.FACTURAS1 = dr["FACTURAS"].ToString();
+                            aa.FACTURAS = dr["FACTURAS"].ToString();
                         }
                         if (!Convert.IsDBNull(dr["FACTURA1"]))
                         {
@@ -155,7 +155,7 @@ namespace Caratula
                         }
                         if (!Convert.IsDBNull(dr["FACTURA7"]))
                         {
-                            aa.FACTURAS = dr["FACTURA7"].ToString();
+                            aa.FACTURAS7 = dr["FACTURA7"].ToString();
                         }
                         if (!Convert.IsDBNull(dr["FACTURA8"]))
                         {
@@ -348,7 +348,7 @@ namespace Caratula
                         }
                         if (!Convert.IsDBNull(dr["DJAI_FECHA_EMB_APROX"]))
                         {
-                            aa.DJAI_FECHA_ARRIB_APROX = Convert.ToDateTime(dr["DJAI_FECHA_EMB_APROX"]);
+                            aa.DJAI_FECHA_EMB_APROX = Convert.ToDateTime(dr["DJAI_FECHA_EMB_APROX"]);
                         }
                         if (!Convert.IsDBNull(dr["DJAI_FECHA_ARRIB_APROX"]))
                         {

@@ -132,7 +132,7 @@ namespace Caratula
                             }
                             if (Convert.IsDBNull(reader["FACTURAS"]) != true)
                             {
-                                DC.FACTURAS1 = reader["FACTURAS"].ToString();
+                                DC.FACTURAS = reader["FACTURAS"].ToString();
                             }
                             if (Convert.IsDBNull(reader["FACTURA1"]) != true)
                             {
@@ -160,7 +160,7 @@ namespace Caratula
                             }
                             if (Convert.IsDBNull(reader["FACTURA7"]) != true)
                             {
-                                DC.FACTURAS = reader["FACTURA7"].ToString();
+                                DC.FACTURAS7 = reader["FACTURA7"].ToString();
                             }
                             if (Convert.IsDBNull(reader["FACTURA8"]) != true)
                             {
@@ -352,7 +352,7 @@ namespace Caratula
                             }
                             if (Convert.IsDBNull(reader["DJAI_FECHA_EMB_APROX"]) != true)
                             {
-                                DC.DJAI_FECHA_ARRIB_APROX = Convert.ToDateTime(reader["DJAI_FECHA_EMB_APROX"]);
+                                DC.DJAI_FECHA_EMB_APROX = Convert.ToDateTime(reader["DJAI_FECHA_EMB_APROX"]);
                             }
                             if (Convert.IsDBNull(reader["DJAI_FECHA_ARRIB_APROX"]) != true)
                             {
