@@ -21,7 +21,7 @@ namespace Caratula
                                 
                 
 
-                switch (Caratula.LeerDataAccess.tipoDeConexion)
+                switch (Caratula.LeerDataAccess.tipoDeConexion.ToUpper())
                 {
                     case "SQLSERVER": 
                         De = Caratula.Sql.LoadCaratula(interno);

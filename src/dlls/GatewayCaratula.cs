@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using DAM;
 using System.Windows.Forms;
 
 namespace Caratula
