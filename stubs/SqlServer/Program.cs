@@ -51,7 +51,7 @@ class Sesion
                 if (datos == null) break;
                 if (tipo == 0x12) Enviar(Prelogin());
                 else if (tipo == 0x10) { if (!Login(datos)) break; }
-                else if (tipo == 0x01) Enviar(Ejecutar(Encoding.Unicode.GetString(datos, SaltarEncabezados(datos), datos.Length - SaltarEncabezados(datos)), new List<NpgsqlParameter>()));
+                else if (tipo == 0x01) Enviar(Ejecutar(Encoding.Unicode.GetString(datos.AsSpan(SaltarEncabezados(datos))), new List<NpgsqlParameter>()));
                 else if (tipo == 0x03) Enviar(Rpc(datos));
             }
         }
@@ -290,7 +290,7 @@ class Sesion
                     for (int i = 0; i < tipos.Length; i++) Valor(r, tipos[i], lector.GetValue(i));
                     filas++;
                 }
-                Done(r, 0x11, filas);
+                Done(r, 0x11, filas, 0xC1);
             } while (lector.NextResult());
             int afectadas = lector.RecordsAffected;
             Done(r, afectadas >= 0 ? 0x10 : 0, Math.Max(afectadas, 0));
@@ -345,11 +345,12 @@ class Sesion
         W32(r, 1);
     }
 
-    static void Done(MemoryStream r, int estado, long filas)
+    // SqlClient counts the rows of a DONE whose command is not a SELECT (0xC1) as rows affected.
+    static void Done(MemoryStream r, int estado, long filas, int comando = 0)
     {
         r.WriteByte(0xFD);
         W16(r, estado);
-        W16(r, 0xC1);
+        W16(r, comando);
         r.Write(BitConverter.GetBytes(filas));
     }
 
