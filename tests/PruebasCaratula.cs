@@ -93,6 +93,9 @@ namespace Caratula.Tests
             Cliente desconocido = ClienteDA.GetCliente("20999999999");
             Assert.NotNull(desconocido);
             Assert.Null(desconocido.Cuit);
+
+            LeerDataAccess.Connection += ";Password=incorrecta";
+            Assert.Throws<SqlException>(() => ClienteDA.GetCliente("20123456789"));
         }
 
         [Fact]
@@ -103,6 +106,9 @@ namespace Caratula.Tests
             Aduana desconocida = AduanaDA.GetAduana("T99");
             Assert.NotNull(desconocida);
             Assert.Null(desconocida.id);
+
+            LeerDataAccess.Connection += ";Password=incorrecta";
+            Assert.Throws<SqlException>(() => AduanaDA.GetAduana("T02"));
         }
 
         [Fact]
@@ -111,6 +117,10 @@ namespace Caratula.Tests
             var aduanas = AduanaDA.GetListAduana();
             Assert.Contains(aduanas, a => a.id == "T01" && a.descripcion == "BUENOS AIRES");
             Assert.Contains(aduanas, a => a.id == "T02" && a.descripcion == "ROSARIO");
+
+            // A failed connection reaches the caller instead of a null list.
+            LeerDataAccess.Connection += ";Password=incorrecta";
+            Assert.Throws<SqlException>(() => AduanaDA.GetListAduana());
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Caratula
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
         }
         public static List<Aduana> GetListAduana()
@@ -64,7 +64,7 @@ namespace Caratula
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
         }
         private static Aduana LoadAduana(IDataReader dr)

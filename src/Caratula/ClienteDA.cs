@@ -66,7 +66,7 @@ namespace Caratula
 			}
 			catch(Exception)
 			{
-				return null;
+				throw;
 			}
 
 		}
