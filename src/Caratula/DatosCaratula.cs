@@ -86,7 +86,7 @@ namespace Caratula
 		private string _DATOCOMPRADOR;
 		private string _NROTRANSISTER;
 		private double _GASTOS_ANTERIORES_FOB;
-		private double _GASTOS_POSDTERIORES_FOB;
+		private double _GASTOS_POSTERIORES_FOB;
 		private DateTime? _DJAI_FECHA_EMB_APROX;
 		private DateTime? _DJAI_FECHA_ARRIB_APROX;
 		private string _DC_DJAI_FORZARDESCRIPCIONMERCADERIA;
@@ -985,11 +985,11 @@ namespace Caratula
 		{
 			get
 			{
-				return _GASTOS_POSDTERIORES_FOB;
+				return _GASTOS_POSTERIORES_FOB;
 			}
 			set
 			{
-				_GASTOS_POSDTERIORES_FOB = value;
+				_GASTOS_POSTERIORES_FOB = value;
 			}
 		}
 		public DateTime? DJAI_FECHA_EMB_APROX
@@ -1215,7 +1215,7 @@ namespace Caratula
 			_DATOCOMPRADOR = "";
 			_NROTRANSISTER = "";
 			_GASTOS_ANTERIORES_FOB = 0;
-			_GASTOS_POSDTERIORES_FOB = 0;
+			_GASTOS_POSTERIORES_FOB = 0;
 			_DJAI_FECHA_EMB_APROX = null;
 			_DJAI_FECHA_ARRIB_APROX = null;
 			_DC_DJAI_FORZARDESCRIPCIONMERCADERIA = "";
