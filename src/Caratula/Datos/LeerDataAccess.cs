@@ -32,7 +32,7 @@ namespace Caratula
                     Connection = Regex.Replace(Connection, "%ProgramFiles%", foldername, RegexOptions.IgnoreCase); 
 
                 }
-                if (datosConexion.Equals(""))
+                if (datosConexion == null || String.IsNullOrEmpty(datosConexion.ConnectionStringNet))
                 {
                     MessageBox.Show("Error Conectando con la Base de Datos \n La cadena de conexión " + Entidad + " no puede estar vacía");
                     Application.ExitThread();
